@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Fps : MonoBehaviour {
+
+		float deltaTime;
+
+		void Update()
+		{
+				// Each frame moves the average 10% toward the latest delta. With a 0.016 average
+				// and a 0.026 frame, the result is 0.017.
+				deltaTime += (Time.deltaTime - deltaTime) * 0.1f;
+		}
+
+		void OnGUI()
+		{
+				int w = Screen.width, h = Screen.height;
+		
+				GUIStyle style = new GUIStyle();
+		
+				Rect rect = new Rect(0, h * 0.2f, w, h * 3 / 100);
+				style.alignment = TextAnchor.UpperLeft;
+				style.fontSize = h * 2 / 100;
+				style.normal.textColor = new Color (0.0f, 0.0f, 0.5f, 1.0f);
+				float msec = deltaTime * 1000.0f;
+				float fps = 1.0f / deltaTime;
+				string text = string.Format("{0:0.0} ms ({1:0.} fps)", msec, fps);
+				GUI.Label(rect, text, style);
+		}
+}
