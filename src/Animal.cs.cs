@@ -5,7 +5,7 @@ using UnityEngine;
 /// Same chase and attack as Animal_attack, but without pause handling or a NavMeshAgent. player,
 /// model, raypos and both distance transforms must be assigned in the inspector.
 /// </summary>
-public class Attack_AI : MonoBehaviour
+public class MooseAttack : MonoBehaviour
 {
 	// references
 	public Transform player;

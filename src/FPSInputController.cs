@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's input, which GamePlay turns off during the briefing, the pause, the fail and the
+/// clear. A click or tap while it is enabled is a shot.
+/// </summary>
+public class FPSInputController : MonoBehaviour {
+
+	/// <summary>
+	/// Static, so the animals can read that the player has fired.
+	/// </summary>
+	public static bool attack;
+	public GameObject bullet;
+	public float bulletForce = 2000.0f;
+
+	void Start () {
+		attack = false;
+	}
+
+	/// <summary>
+	/// The ray follows the player's view. A hit on an animal sends a bullet at the hit point, and the
+	/// bullet script of the prefab, whichever it is, takes the hit through SetDistance.
+	/// </summary>
+	void Update () {
+		if (Input.GetMouseButtonDown (0)) {
+			attack = true;
+			RaycastHit hit;
+			if (Physics.Raycast (transform.position, transform.forward, out hit)) {
+				Hit_Body body = hit.collider.GetComponent<Hit_Body> ();
+				if (body) {
+					body.Hit ();
+				}
+				if (hit.transform.root.GetComponent<DamageManager> ()) {
+					GameObject shot = Instantiate (bullet, transform.position, Quaternion.LookRotation (hit.point - transform.position)) as GameObject;
+					shot.GetComponent<Rigidbody> ().AddForce (shot.transform.forward * bulletForce);
+					shot.SendMessage ("SetDistance", hit);
+				}
+			}
+		}
+	}
+}
