@@ -916,7 +916,7 @@ public class GamePlay : MonoBehaviour
 					PlayerPrefs.SetInt ("Lock17", 0);
 					PlayerPrefs.SetInt ("Mission18", 1);
 					
-					PlayerPrefs.SetInt ("Mis6", 1);
+					PlayerPrefs.SetInt ("Lock6", 1);
 					
 				}
 				

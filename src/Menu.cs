@@ -228,10 +228,6 @@ public class Menu : MonoBehaviour
 		{
 			lock24.SetActive(false);
 		}
-		if (mission24 == 1)
-		{
-			lock26.SetActive(false);
-		}
 		if (mission25 == 1)
 		{
 			lock26.SetActive(false);

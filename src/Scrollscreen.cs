@@ -369,7 +369,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.35f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 				}
 														// Mose 4
-			if (PlayerPrefs.GetInt ("Mission8") == 1) {
+			if (PlayerPrefs.GetInt ("Mission9") == 1) {
 				// slectiv is set before the button here, but it is only read when the button is
 				// clicked. It is also reset to 1 at the top of every OnGUI call.
 				slectiv = 10;
@@ -385,7 +385,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.5f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 				}
 														// Deer 4
-			if (PlayerPrefs.GetInt ("Mission8") == 1) {
+			if (PlayerPrefs.GetInt ("Mission10") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 11;
@@ -397,7 +397,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.65f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 				}
 														// Bear 2
-			if (PlayerPrefs.GetInt ("Mission8") == 1) {
+			if (PlayerPrefs.GetInt ("Mission11") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
 					slectiv = 12;
@@ -421,7 +421,7 @@ public class scrollscreen : MonoBehaviour
 
 			}
 															// Mose 1
-			if (PlayerPrefs.GetInt ("Mis1") == 1) {
+			if (PlayerPrefs.GetInt ("Mission13") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 2;
@@ -432,7 +432,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 															//Deer 1
-			if (PlayerPrefs.GetInt ("Mis2") == 1) {
+			if (PlayerPrefs.GetInt ("Mission14") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 3;
@@ -444,7 +444,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.35f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 															// Mose 2
-			if (PlayerPrefs.GetInt ("Mis3") == 1) {
+			if (PlayerPrefs.GetInt ("Mission15") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 4;
@@ -456,7 +456,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.5f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 															// Bear 1
-			if (PlayerPrefs.GetInt ("Mis4") == 1) {
+			if (PlayerPrefs.GetInt ("Mission16") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
 					slectiv = 5;
@@ -468,7 +468,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.65f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), bear3);
 			}
 															// Deer 2
-			if (PlayerPrefs.GetInt ("Mis5") == 1) {
+			if (PlayerPrefs.GetInt ("Mission17") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 6;
@@ -480,7 +480,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 															// Fox 1
-			if (PlayerPrefs.GetInt ("Mis6") == 1) {
+			if (PlayerPrefs.GetInt ("Mission18") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[3])) {
 
 					slectiv = 7;
@@ -492,7 +492,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.05f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), fox3);
 			}
 															// Mose 3
-			if (PlayerPrefs.GetInt ("Mis7") == 1) {
+			if (PlayerPrefs.GetInt ("Mission19") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 8;
@@ -504,7 +504,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 															// Deer 3
-			if (PlayerPrefs.GetInt ("Mis8") == 1) {
+			if (PlayerPrefs.GetInt ("Mission20") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 9;
@@ -517,7 +517,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.35f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 															// Mose 4
-			if (PlayerPrefs.GetInt ("Mis9") == 1) {
+			if (PlayerPrefs.GetInt ("Mission21") == 1) {
 				slectiv = 10;
 				if (GUI.Button (new Rect (Screen.width * 1.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
@@ -531,7 +531,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.5f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 															// Deer 4
-			if (PlayerPrefs.GetInt ("Mis10") == 1) {
+			if (PlayerPrefs.GetInt ("Mission22") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 11;
@@ -543,7 +543,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.65f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 															// Bear 2
-			if (PlayerPrefs.GetInt ("Mis11") == 1) {
+			if (PlayerPrefs.GetInt ("Mission23") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
 					slectiv = 12;
@@ -568,7 +568,7 @@ public class scrollscreen : MonoBehaviour
 
 			}
 				// Mose 1
-			if (PlayerPrefs.GetInt ("mMis1") == 1) {
+			if (PlayerPrefs.GetInt ("Mission25") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 2;
@@ -579,7 +579,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 					// Deer 1
-			if (PlayerPrefs.GetInt ("mMis2") == 1) {
+			if (PlayerPrefs.GetInt ("Mission26") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 3;
@@ -591,7 +591,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.35f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 					// Mose 2
-			if (PlayerPrefs.GetInt ("mMis3") == 1) {
+			if (PlayerPrefs.GetInt ("Mission27") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 4;
@@ -603,7 +603,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.5f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 					// Bear 1
-			if (PlayerPrefs.GetInt ("mMis4") == 1) {
+			if (PlayerPrefs.GetInt ("Mission28") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
 					slectiv = 5;
@@ -615,7 +615,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.65f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), bear3);
 			}
 					// Deer 2
-			if (PlayerPrefs.GetInt ("mMis5") == 1) {
+			if (PlayerPrefs.GetInt ("Mission29") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 6;
@@ -627,7 +627,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *0.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 					// Fox 1
-			if (PlayerPrefs.GetInt ("mMis6") == 1) {
+			if (PlayerPrefs.GetInt ("Mission30") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[3])) {
 
 					slectiv = 7;
@@ -639,7 +639,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.05f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), fox3);
 			}
 					// Mose 3
-			if (PlayerPrefs.GetInt ("mMis7") == 1) {
+			if (PlayerPrefs.GetInt ("Mission31") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 8;
@@ -651,7 +651,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 					// Deer 3
-			if (PlayerPrefs.GetInt ("mMis8") == 1) {
+			if (PlayerPrefs.GetInt ("Mission32") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 9;
@@ -664,7 +664,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.35f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 					// Mose 4
-			if (PlayerPrefs.GetInt ("mMis9") == 1) {
+			if (PlayerPrefs.GetInt ("Mission33") == 1) {
 				slectiv = 10;
 				if (GUI.Button (new Rect (Screen.width * 1.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
@@ -678,7 +678,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.5f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
 			}
 					// Deer 4
-			if (PlayerPrefs.GetInt ("mMis10") == 1) {
+			if (PlayerPrefs.GetInt ("Mission34") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					slectiv = 11;
@@ -691,7 +691,7 @@ public class scrollscreen : MonoBehaviour
 				GUI.DrawTexture(new Rect (Screen.width *1.65f, Screen.height * 0.18f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
 			}
 					// Bear 2
-			if (PlayerPrefs.GetInt ("mMis11") == 1) {
+			if (PlayerPrefs.GetInt ("Mission35") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
 					slectiv = 12;
