@@ -9,7 +9,7 @@ using UnityEngine.UI;
 
 public static class Program {
 
-	const string Help = "commands: click X Y | press BUTTON | key NAME | drag DX | aim OBJECT | wait SECONDS | gui | objects | quit";
+	const string Help = "commands: click X Y | press BUTTON | key NAME | drag DX | aim OBJECT | wait SECONDS | gui (a frame) | objects | quit";
 	static int seen;
 
 	public static void Main () {
@@ -66,6 +66,7 @@ public static class Program {
 			Engine.Run (Number (w[1]));
 			break;
 		case "gui":
+			Engine.Step ();
 			foreach (Drawn d in GUI.drawn) o.AppendLine (d.ToString ());
 			break;
 		case "objects":
