@@ -93,8 +93,12 @@ public static class Scenes {
 			return "gunselection";
 		case "No_button_exit": case "yes_button_exit":
 			return "Exit";
+		case "jungleopen": case "jungleclose": case "junglelevels": case "seasonjungle":
+		case "snowopen": case "snowclose": case "snowlevels": case "seasonsnow":
+		case "desertopen": case "desertclose": case "desertlevels": case "seasondesert":
+			return "season";
 		}
-		return Regex.IsMatch (name, "^(jungle|snow|desert)|^season") && name != "snow" ? "season" : "Canvas";
+		return "Canvas";
 	}
 
 	static void LevelMenu () {

@@ -18,7 +18,11 @@ public abstract class Play : IDisposable {
 
 	protected Play () { NewRun (); }
 
-	public void Dispose () { File.Delete (prefs); }
+	/// <summary>No script threw during the test; the engine logs that and goes on, as Unity does.</summary>
+	public void Dispose () {
+		File.Delete (prefs);
+		Assert.DoesNotContain (Engine.log, line => line.StartsWith ("error"));
+	}
 
 	protected void NewRun () {
 		File.Delete (prefs);

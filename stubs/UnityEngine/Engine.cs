@@ -73,7 +73,10 @@ namespace UnityEngine {
 				Kill (d.obj);
 			}
 			Input.Clear ();
-			if (loading != null && (loading.progress = Math.Min (0.9f, loading.progress + 0.15f)) >= 0.9f) nextScene = loadingIndex;
+			if (loading != null) {
+				loading.progress = Math.Min (0.9f, loading.progress + 0.15f);
+				if (loading.progress >= 0.9f) nextScene = loadingIndex;
+			}
 			if (nextScene != null) LoadNow ();
 		}
 
