@@ -43,7 +43,7 @@ namespace UnityEngine {
 		public static void Step () {
 			frame++;
 			Time.time += Time.deltaTime;
-			List<GameObject> live = Live ().ToList ();
+			List<GameObject> live = Live ();
 			List<MonoBehaviour> scripts = live.SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToList ();
 			foreach (MonoBehaviour b in scripts.Where (b => !b.started)) {
 				if (Runs (b)) {
@@ -104,7 +104,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>The scene's active objects.</summary>
-		public static IEnumerable<GameObject> Live () {
+		public static List<GameObject> Live () {
 			return objects.Where (g => !g.transform.root.gameObject.prefab && g.activeInHierarchy).ToList ();
 		}
 

@@ -90,7 +90,7 @@ namespace UnityEngine {
 			return best < float.MaxValue;
 		}
 
-		static IEnumerable<Collider> Colliders (IEnumerable<GameObject> live) { return live.SelectMany (g => g.components.OfType<Collider> ()).ToList (); }
+		static List<Collider> Colliders (IEnumerable<GameObject> live) { return live.SelectMany (g => g.components.OfType<Collider> ()).ToList (); }
 
 		internal static void Step (List<GameObject> live) {
 			float dt = Time.deltaTime;
@@ -98,7 +98,7 @@ namespace UnityEngine {
 				if ((r.constraints & RigidbodyConstraints.FreezePosition) == 0) r.position += r.velocity * dt;
 			}
 			foreach (NavMeshAgent a in live.SelectMany (g => g.components.OfType<NavMeshAgent> ())) if (a.enabled) a.Walk (dt);
-			List<Collider> colliders = Colliders (live).ToList ();
+			List<Collider> colliders = Colliders (live);
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)> ();
 			foreach (Collider t in colliders.Where (c => c.isTrigger)) {
 				foreach (Collider o in colliders.Where (c => !c.isTrigger && c.transform.root != t.transform.root)) {
