@@ -69,6 +69,8 @@ public static class Scenes {
 		Add<BannerAd> (Make ("Banner"));
 		Add<InterstitialAdShow> (Make ("Interstitial"));
 		Button (Make ("ShowInterstitial"), () => InterstitialAdShow.Instance.ShowInterstitial ());
+		Button (Make ("HideBanner"), BannerAd.HideBanner);
+		Button (Make ("ShowBanner"), BannerAd.ShowBanner);
 		Add<Fps> (Make ("Fps"));
 		Add<takeScreenShot> (Make ("ScreenShot"));
 	}
@@ -143,7 +145,7 @@ public static class Scenes {
 		player.AddComponent<Camera> ();
 		play.fcontroller = Add<FPSController> (player);
 		play.fpinputcontroller = Add<FPSInputController> (player);
-		play.fpinputcontroller.bullet = Bullet ();
+		play.fpinputcontroller.bullet = Bullet (index >= 26);
 		play.gunhandle = Add<GunHanddle> (player);
 		Make ("BulletCamera", new Vector3 (0, 0.5f, -3), player.transform, "Player_Bullet_Camera");
 
@@ -172,22 +174,26 @@ public static class Scenes {
 		foreach (var (label, call) in buttons) Button (Make (label, default, panel.transform), call);
 	}
 
-	// The bullet the player fires, with the kill camera's parts.
-	static GameObject Bullet () {
+	// The bullet the player fires, with the kill camera's parts: PlayerBullet on the green levels,
+	// ActionCamBullet, with a trail, on the others.
+	static GameObject Bullet (bool green) {
 		GameObject bullet = Prefab ("Bullet");
 		bullet.AddComponent<Rigidbody> ();
 		Make ("Player Bullet M24 Gun", default, bullet.transform).AddComponent<AudioSource> ();
-		Renderer trail = Make ("Trail", default, bullet.transform).AddComponent<Renderer> ();
 		GameObject cam = Make ("ActionCam", new Vector3 (0, 0.5f, -2), bullet.transform);
 		cam.AddComponent<Camera> ();
 		cam.AddComponent<ActionCam> ();
-		ActionCamBullet shot = Add<ActionCamBullet> (bullet);
-		shot.trail = trail;
-		shot.styleCam = Prefab ("StyleCam");
-		shot.styleCam.AddComponent<Camera> ();
-		shot.styleCam.AddComponent<CameraShake> ();
-		shot.bulletSpark = Prefab ("Spark");
-		shot.hitEffect = Prefab ("HitEffect");
+		GameObject style = Prefab ("StyleCam");
+		style.AddComponent<Camera> ();
+		style.AddComponent<CameraShake> ();
+		if (green) {
+			PlayerBullet shot = Add<PlayerBullet> (bullet);
+			(shot.styleCam, shot.bulletSpark, shot.hitEffect) = (style, Prefab ("Spark"), Prefab ("HitEffect"));
+		} else {
+			ActionCamBullet shot = Add<ActionCamBullet> (bullet);
+			shot.trail = Make ("Trail", default, bullet.transform).AddComponent<Renderer> ();
+			(shot.styleCam, shot.bulletSpark, shot.hitEffect) = (style, Prefab ("Spark"), Prefab ("HitEffect"));
+		}
 		return bullet;
 	}
 

@@ -10,6 +10,10 @@ public class ActionCam : MonoBehaviour {
 	/// Degrees per second of scaled time, so the circle slows down with the bullet time.
 	/// </summary>
 	public float rotateSpeed = 360.0f;
+	/// <summary>
+	/// Set once the kill camera has ended the bullet time.
+	/// </summary>
+	public bool killed;
 	bool rotate;
 	float angle;
 	Vector3 offset;
@@ -39,7 +43,20 @@ public class ActionCam : MonoBehaviour {
 	/// </summary>
 	public void KillCam (GameObject style) {
 		Destroy (style);
+		killed = true;
 		Time.timeScale = 1.0f;
 		Time.fixedDeltaTime = 0.02f;
+	}
+
+	/// <summary>
+	/// A bullet that goes with its scene before the kill camera ran still ends the bullet time, so
+	/// the next scene runs at the normal rate with the animals' scripts on.
+	/// </summary>
+	void OnDestroy () {
+		if (!killed) {
+			Time.timeScale = 1.0f;
+			Time.fixedDeltaTime = 0.02f;
+			ActionCamBullet.activecam = false;
+		}
 	}
 }

@@ -146,7 +146,7 @@ public class ActionCamBullet : MonoBehaviour {
 			activecam=false;
 			style.GetComponent<CameraShake>().Shake();
 			trail.enabled = false;
-			Destroy(bulletSpark,2);
+			Destroy(hitspark,2);
 			// Invoke runs on scaled time, so this delay stretches while time is slowed.
 			Invoke("CallKillCam",0.5f);
 		}

@@ -12,17 +12,20 @@ public class FPSInputController : MonoBehaviour {
 	public static bool attack;
 	public GameObject bullet;
 	public float bulletForce = 2000.0f;
+	ActionCam shotCam;
+	bool click;
 
 	void Start () {
 		attack = false;
 	}
 
 	/// <summary>
-	/// The ray follows the player's view. A hit on an animal sends a bullet at the hit point, and the
+	/// A click is taken in the next frame, after GamePlay has handled its buttons. The ray follows
+	/// the player's view. A hit on an animal sends a bullet at the hit point, and the
 	/// bullet script of the prefab, whichever it is, takes the hit through SetDistance.
 	/// </summary>
 	void Update () {
-		if (Input.GetMouseButtonDown (0)) {
+		if (click) {
 			attack = true;
 			RaycastHit hit;
 			if (Physics.Raycast (transform.position, transform.forward, out hit)) {
@@ -34,8 +37,18 @@ public class FPSInputController : MonoBehaviour {
 					GameObject shot = Instantiate (bullet, transform.position, Quaternion.LookRotation (hit.point - transform.position)) as GameObject;
 					shot.GetComponent<Rigidbody> ().AddForce (shot.transform.forward * bulletForce);
 					shot.SendMessage ("SetDistance", hit);
+					shotCam = shot.GetComponentInChildren<ActionCam> ();
 				}
 			}
 		}
+		// No second bullet while a shot's bullet time runs.
+		click = Input.GetMouseButtonDown (0) && !(shotCam && !shotCam.killed);
+	}
+
+	/// <summary>
+	/// A click that pressed one of GamePlay's buttons turned the input off before it was taken.
+	/// </summary>
+	void OnDisable () {
+		click = false;
 	}
 }

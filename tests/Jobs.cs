@@ -133,7 +133,7 @@ public class Jobs : Play {
 	[Fact]
 	public void AShotSlowsTimeStopsShortCirclesTheBulletKillsAndTimeReturns () {
 		Mission (2);
-		Do ("click 1100 680", "aim Deer1", "click 640 300", "gui");
+		Do ("click 1100 680", "aim Deer1", "click 640 300", "wait 0.04");
 		Assert.True (Time.timeScale < 0.1f);
 		Vector3 deer = Named ("Deer2").transform.position;
 		Do ("wait 4");
@@ -147,6 +147,18 @@ public class Jobs : Play {
 		Assert.Equal (1, Hunt_Counter.enemycount);
 		Assert.Equal (1f, Time.timeScale);
 		Assert.False (Active ("StyleCam") || Active ("Bullet") || Active ("Deer1"));
+	}
+
+	[Fact]
+	public void AShotOnAGreenLevelKillsThroughPlayerBullet () {
+		Mission (26);
+		Do ("click 1100 680", "aim Deer1", "click 640 300", "wait 0.1");
+		Assert.NotNull (Named ("Bullet").GetComponent<PlayerBullet> ());
+		Assert.True (Time.timeScale < 0.1f);
+		Do ("wait 12");
+		Assert.Equal (1, Hunt_Counter.enemycount);
+		Assert.Equal (1f, Time.timeScale);
+		Assert.False (Active ("StyleCam") || Active ("Deer1"));
 	}
 
 	[Fact]
@@ -200,6 +212,7 @@ public class Jobs : Play {
 		Assert.Contains ("> ad: banner shown at the Top", Title ());
 		InterstitialAdShow ads = InterstitialAdShow.Instance;
 		Assert.Equal ("> ad: interstitial shown\n> ad: interstitial loaded\n", Do ("press ShowInterstitial"));
+		Assert.Equal ("> ad: banner hidden\n> ad: banner shown at the Top\n", Do ("press HideBanner", "press ShowBanner"));
 		Do ("click 1000 680", "click 200 300", "click 100 200", "wait 0.1", "click 1100 680", "key Escape", "press Menu", "wait 0.1");
 		Assert.Same (ads, InterstitialAdShow.Instance);
 		Assert.Single (Engine.Live (), g => g.name == "Interstitial");

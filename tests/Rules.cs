@@ -76,7 +76,7 @@ public class Rules : Play {
 		foreach (int n in new[] { 12, 13, 24, 25, 36, 37 }) {
 			NewRun ();
 			Scene (n);
-			Do ("click 1100 680", "aim " + (n % 12 == 0 ? "Deer1" : "Bear1"), "click 640 300");
+			Do ("click 1100 680", "aim " + (n % 12 == 0 ? "Deer1" : "Bear1"), "click 640 300", "gui");
 			Check (Hit_Body.hunt_ho_gaya && Active ("FailScreen"), n, "a body shot fails");
 		}
 		NewRun ();
@@ -84,6 +84,40 @@ public class Rules : Play {
 		Do ("click 1100 680", "aim Deer1", "click 640 300", "wait 8");
 		Assert.Equal (1, Hunt_Counter.enemycount);
 		Assert.False (Hit_Body.hunt_ho_gaya || Active ("FailScreen"));
+	}
+
+	[Fact]
+	public void BulletTimeEndsWhenTheLevelIsLeftAndTheHitEffectGoes () {
+		Scene (12);
+		Do ("click 1100 680", "aim Deer1", "click 640 300", "wait 0.1");
+		Assert.True (Active ("FailScreen") && Time.timeScale < 0.1f);
+		Do ("press Restart", "wait 0.1", "click 1100 680");
+		float left = timerClass.myTimer;
+		Do ("wait 2");
+		Assert.Equal (left - 2, timerClass.myTimer, 0.1);
+		Assert.False (ActionCamBullet.activecam);
+		Scene (2);
+		Do ("click 1100 680", "aim Deer1", "click 640 300");
+		for (int frame = 0; frame < 1000 && Hunt_Counter.enemycount == 0; frame++) Do ("gui");
+		Assert.True (Active ("HitEffect"));
+		Do ("wait 4");
+		Assert.False (Active ("HitEffect"));
+	}
+
+	[Fact]
+	public void AClickOnThePauseButtonOrInBulletTimeFiresNoShot () {
+		Scene (4);
+		Do ("click 1100 680", "aim Deer2", "click 50 40");
+		Assert.True (Active ("PauseScreen"));
+		Do ("press Resume", "wait 3");
+		Assert.Equal (new Vector3 (0, 0, 25), Named ("Deer2").transform.position);
+		Assert.False (FPSInputController.attack);
+		Do ("click 640 300", "click 640 300", "wait 0.1");
+		Assert.Single (Engine.Live (), g => g.name == "Bullet");
+		Assert.True (Time.timeScale > 0.05f);
+		Do ("wait 8.5");
+		Assert.Equal (1f, Time.timeScale);
+		Assert.Equal (1, Hunt_Counter.enemycount);
 	}
 
 	[Fact]

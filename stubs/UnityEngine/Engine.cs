@@ -158,7 +158,10 @@ namespace UnityEngine {
 		static void Kill (Object obj) {
 			if (obj is GameObject g) {
 				foreach (Transform child in g.transform.children.ToList ()) Kill (child.gameObject);
-				foreach (Component c in g.components) c.destroyed = true;
+				foreach (Component c in g.components) {
+					if (c is MonoBehaviour b && b.started && !c.destroyed) Call (b, "OnDestroy", null);
+					c.destroyed = true;
+				}
 				g.transform.parent?.children.Remove (g.transform);
 				objects.Remove (g);
 			} else if (obj is Component c) {

@@ -108,7 +108,16 @@ namespace UnityEngine {
 	}
 
 	public class Behaviour : Component {
-		public bool enabled = true;
+		bool on = true;
+
+		/// <summary>Turning an active script off sends it OnDisable, as Unity does.</summary>
+		public bool enabled {
+			get { return on; }
+			set {
+				if (on && !value && this is MonoBehaviour b && gameObject.activeInHierarchy) Engine.Call (b, "OnDisable", null);
+				on = value;
+			}
+		}
 	}
 
 	public class MonoBehaviour : Behaviour {
