@@ -211,6 +211,16 @@ public static class Scenes {
 		return a;
 	}
 
+	// The model an attack script animates: a child with its own Animation and collider, as an
+	// imported model sits under its animal.
+	static Transform Model (GameObject animal, params AnimationClip[] clips) {
+		GameObject model = Make (animal.name + "Model", animal.transform.position, animal.transform);
+		Animation animation = model.AddComponent<Animation> ();
+		foreach (AnimationClip clip in clips) animation.AddClip (clip, clip.name);
+		model.AddComponent<CapsuleCollider> ();
+		return model.transform;
+	}
+
 	static void Prey (string kind, string name, Vector3 way, Transform player, Transform goal) {
 		if (kind == "Deer") {
 			GameObject deer = Animal (name, "Deer", way * 25);
@@ -225,7 +235,8 @@ public static class Scenes {
 			Add<stop_MooseAttack> (moose);
 			MooseAttack attack = Add<MooseAttack> (moose);
 			attack.player = attack.playerForDist = player;
-			attack.model = attack.animalForDist = attack.raypos = moose.transform;
+			attack.animalForDist = attack.raypos = moose.transform;
+			attack.model = Model (moose, attack.moveAnim, attack.attackAnim, attack.idleAnim);
 		} else if (kind == "Bear") {
 			// Patrols from 60 m in to 20 m, so that it comes within its attack's 30 m.
 			GameObject bear = Animal (name, "Animal", way * 60);
@@ -258,7 +269,8 @@ public static class Scenes {
 		lion.AddComponent<AudioSource> ();
 		Attack_Lion hunt = Add<Attack_Lion> (lion);
 		hunt.localSpeed = 1;
-		hunt.model = hunt.animalForDist = hunt.raypos = lion.transform;
+		hunt.animalForDist = hunt.raypos = lion.transform;
+		hunt.model = Model (lion, hunt.moveAnim, hunt.attackAnim, hunt.idleAnim);
 		Add<Activate_Lion> (lion).animal = hunt;
 		GameObject alert = Make ("LionAlert", position, lion.transform);
 		Collider zone = alert.AddComponent<Collider> ();

@@ -45,16 +45,18 @@ public class AI_Deer : MonoBehaviour
         {
             float dist = Vector3.Distance(destination.position, transform.position);
 
-            // Within 0.5 units idle is played, but run is played later in the same frame, so run
-            // is what stays playing.
+            // Within 0.5 units it stands idle; further away it runs on.
             if (dist < 0.5f)
             {
                 animal.GetComponent<Animation>()[idle.name].wrapMode = WrapMode.Loop;
                 GetComponent<Animation>().Play(idle.name);
             }
-            agent.SetDestination(destination.position);
-            animal.GetComponent<Animation>()[run.name].wrapMode = WrapMode.Loop;
-            GetComponent<Animation>().Play(run.name);
+            else
+            {
+                agent.SetDestination(destination.position);
+                animal.GetComponent<Animation>()[run.name].wrapMode = WrapMode.Loop;
+                GetComponent<Animation>().Play(run.name);
+            }
         }
 	}
 

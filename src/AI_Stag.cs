@@ -49,9 +49,12 @@ public class AI_Stag : MonoBehaviour
                     animal.GetComponent<Animation>()[idle.name].wrapMode = WrapMode.Loop;
                     GetComponent<Animation>().Play(idle.name);
                 }
-                agent.SetDestination(destination.position);
-                animal.GetComponent<Animation>()[run.name].wrapMode = WrapMode.Loop;
-                GetComponent<Animation>().Play(run.name);
+                else
+                {
+                    agent.SetDestination(destination.position);
+                    animal.GetComponent<Animation>()[run.name].wrapMode = WrapMode.Loop;
+                    GetComponent<Animation>().Play(run.name);
+                }
             }
         }
         else

@@ -121,8 +121,8 @@ public class MooseAttack : MonoBehaviour
 
     IEnumerator AttackAnimation()
     {
-        gameObject.GetComponent<Animation>().CrossFade(attackAnim.name);
-        yield return new WaitForSeconds(gameObject.GetComponent<Animation>()[attackAnim.name].length);
+        model.GetComponent<Animation>().CrossFade(attackAnim.name);
+        yield return new WaitForSeconds(model.GetComponent<Animation>()[attackAnim.name].length);
     }
 
     void OnGUI()

@@ -90,8 +90,6 @@ public class Attack_Lion : MonoBehaviour {
 
                 // Zero speed makes Attack's MovePosition turn the lion without moving it.
                 localSpeed = 0;
-				// The coroutine crossfades on this object's own Animation, while Attack checks
-				// IsPlaying on model's Animation.
 				StartCoroutine(AttackAnimation());
 				Attack();
 								
@@ -184,8 +182,8 @@ public class Attack_Lion : MonoBehaviour {
 	IEnumerator AttackAnimation()
 	{
 		
-		GetComponent<Animation>().CrossFade(attackAnim.name);
-		yield return new WaitForSeconds(GetComponent<Animation>()[attackAnim.name].length);
+		model.GetComponent<Animation>().CrossFade(attackAnim.name);
+		yield return new WaitForSeconds(model.GetComponent<Animation>()[attackAnim.name].length);
 
 	}
 

@@ -30,13 +30,16 @@ public class BannerAd : MonoBehaviour
 	{
 		string adUnitId = "YOUR_BANNER_AD_UNIT_ID";
 
+		// A banner from an earlier load of the scene is destroyed before the new one replaces it.
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
 		// Create a 320x50 banner at the top of the screen.
 		bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.Top);
 		// Register for ad events.
 		bannerView.OnAdLoaded += HandleAdLoaded;
 		bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
-		// HandleAdOpened is attached to OnAdLoaded, so it runs on load, next to HandleAdLoaded.
-		bannerView.OnAdLoaded += HandleAdOpened;
+		bannerView.OnAdOpening += HandleAdOpened;
 		bannerView.OnAdClosed += HandleAdClosed;
 		bannerView.OnAdLeavingApplication += HandleAdLeftApplication;
 		// Load a banner ad.

@@ -1603,7 +1603,7 @@ public class GamePlay : MonoBehaviour
 		Pause_button = true;
 		fcontroller.enabled = true;
 		fpinputcontroller.enabled = true;
-		gunhandle.enabled = false;
+		gunhandle.enabled = true;
 		isRedarShowing = false;
 		timer.enabled = true;
 

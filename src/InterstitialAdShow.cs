@@ -57,9 +57,9 @@ public class InterstitialAdShow : MonoBehaviour
 			DontDestroyOnLoad (this);
 		} else {
 			if (this != InterstitialAdShow_instance) {
-				// Later copies destroy themselves, yet still reach RequestInterstitial below in
-				// this same Awake.
+				// Later copies destroy themselves and request no ad.
 				Destroy (this.gameObject);
+				return;
 			} 
 		}
 
@@ -73,6 +73,10 @@ public class InterstitialAdShow : MonoBehaviour
 	{
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
 
+		// The ad used up or failed is destroyed before the new one replaces it.
+		if (interstitial != null) {
+			interstitial.Destroy ();
+		}
 		// Create an interstitial.
 		interstitial = new InterstitialAd (adUnitId);
 		// Register for ad events.

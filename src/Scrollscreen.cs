@@ -386,7 +386,7 @@ public class scrollscreen : MonoBehaviour
 				}
 														// Deer 4
 			if (PlayerPrefs.GetInt ("Mission10") == 1) {
-				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
+				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 11;
 					StartCoroutine (Load ());
@@ -406,7 +406,7 @@ public class scrollscreen : MonoBehaviour
 					} 
 
 				} else {
-				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
+				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), bear3);
 				}
 		}
 
@@ -532,7 +532,7 @@ public class scrollscreen : MonoBehaviour
 			}
 															// Deer 4
 			if (PlayerPrefs.GetInt ("Mission22") == 1) {
-				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
+				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 11;
 					StartCoroutine (Load ());
@@ -552,7 +552,7 @@ public class scrollscreen : MonoBehaviour
 				} 
 
 			} else {
-				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
+				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), bear3);
 			}
 		}
 
@@ -679,7 +679,7 @@ public class scrollscreen : MonoBehaviour
 			}
 					// Deer 4
 			if (PlayerPrefs.GetInt ("Mission34") == 1) {
-				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
+				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
 					slectiv = 11;
 					StartCoroutine (Load ());
@@ -701,7 +701,7 @@ public class scrollscreen : MonoBehaviour
 				} 
 
 			} else {
-				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), dear3);
+				GUI.DrawTexture(new Rect (Screen.width *1.8f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), bear3);
 			}
 		}
 	}

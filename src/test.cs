@@ -19,8 +19,8 @@ public class test : MonoBehaviour {
 			// Guarded by level because asyn stays null until the button starts loading.
 			progress = asyn.progress;
 			GUI.DrawTexture(new Rect(Screen.width*0.65f,Screen.height*0.485f,Screen.width*0.3f,Screen.height*0.07f),bar);
-			// Fixed 815-pixel fill: progress 0.5 draws 407.5 wide.
-			GUI.DrawTexture(new Rect(Screen.width*0.655f,Screen.height*0.5f,(815.0f)*Mathf.Clamp01(progress),Screen.height*0.06f),progressBar);
+			// The fill grows to 0.29 of the screen's width, inside the frame's 0.3.
+			GUI.DrawTexture(new Rect(Screen.width*0.655f,Screen.height*0.5f,(Screen.width*0.29f)*Mathf.Clamp01(progress),Screen.height*0.06f),progressBar);
 	
 		}
 		

@@ -126,6 +126,7 @@ public class Jobs : Play {
 		Assert.True (Active ("PauseScreen") && Drew ("PauseMsg"));
 		Do ("press Resume");
 		Assert.False (Active ("PauseScreen"));
+		Assert.True (UnityEngine.Object.FindObjectOfType<GunHanddle> ().enabled);
 		Assert.Contains ("> scene 2 loaded", Do ("key Escape", "press Restart"));
 		Assert.Contains ("> scene 1 loaded", Do ("click 1100 680", "key Escape", "press Menu"));
 	}
@@ -211,13 +212,14 @@ public class Jobs : Play {
 	public void AdsShowABannerOnTopAndKeepOneInterstitialShownWhenLoadedAndLoadedAgain () {
 		Assert.Contains ("> ad: banner shown at the Top", Title ());
 		InterstitialAdShow ads = InterstitialAdShow.Instance;
-		Assert.Equal ("> ad: interstitial shown\n> ad: interstitial loaded\n", Do ("press ShowInterstitial"));
+		Assert.Equal ("> ad: interstitial shown\n> ad: interstitial destroyed\n> ad: interstitial loaded\n", Do ("press ShowInterstitial"));
 		Assert.Equal ("> ad: banner hidden\n> ad: banner shown at the Top\n", Do ("press HideBanner", "press ShowBanner"));
-		Do ("click 1000 680", "click 200 300", "click 100 200", "wait 0.1", "click 1100 680", "key Escape", "press Menu", "wait 0.1");
+		string back = Do ("click 1000 680", "click 200 300", "click 100 200", "wait 0.1", "click 1100 680", "key Escape", "press Menu", "wait 0.1");
+		Assert.Contains ("> ad: banner destroyed\n> ad: banner loaded\n", back);
 		Assert.Same (ads, InterstitialAdShow.Instance);
 		Assert.Single (Engine.Live (), g => g.name == "Interstitial");
 		GoogleMobileAds.Api.InterstitialAd.failNextLoad = "no fill";
-		Assert.Equal ("> ad: interstitial shown\n> ad: interstitial failed to load\n> ad: interstitial loaded\n", Do ("press ShowInterstitial"));
+		Assert.Equal ("> ad: interstitial shown\n> ad: interstitial destroyed\n> ad: interstitial failed to load\n> ad: interstitial destroyed\n> ad: interstitial loaded\n", Do ("press ShowInterstitial"));
 	}
 
 	[Fact]

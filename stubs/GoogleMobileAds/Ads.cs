@@ -8,6 +8,7 @@ namespace GoogleMobileAds.Api {
 	public class BannerView {
 		public event EventHandler<EventArgs> OnAdLoaded;
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+		public event EventHandler<EventArgs> OnAdOpening;
 		public event EventHandler<EventArgs> OnAdClosed;
 		public event EventHandler<EventArgs> OnAdLeavingApplication;
 		public readonly AdPosition Position;
@@ -28,6 +29,11 @@ namespace GoogleMobileAds.Api {
 		public void Hide () {
 			Shown = false;
 			Engine.Log ("ad: banner hidden");
+		}
+
+		public void Destroy () {
+			Shown = false;
+			Engine.Log ("ad: banner destroyed");
 		}
 	}
 
@@ -57,6 +63,11 @@ namespace GoogleMobileAds.Api {
 		}
 
 		public bool IsLoaded () { return loaded; }
+
+		public void Destroy () {
+			loaded = false;
+			Engine.Log ("ad: interstitial destroyed");
+		}
 
 		/// <summary>Shows the ad, which the player then dismisses.</summary>
 		public void Show () {
