@@ -38,11 +38,11 @@ public class A : MonoBehaviour {
 	public Texture season;
 
 	bool soundCotroll;
-	bool Onmusic;
-	bool offmusic;
+	bool musicPanel;
+	bool soundPanel;
 
-	bool first;
-	bool second;
+	bool titlePage;
+	bool areaPage;
 	float fadeSpeed = 0.5f;
 	private bool menu = true;
 
@@ -65,8 +65,8 @@ public class A : MonoBehaviour {
 	{
 
 		Menu.SetActive (true);
-		first = true;
-		second = false;
+		titlePage = true;
+		areaPage = false;
 		gun.SetActive(false);
 		PlayerPrefs.SetInt ("Lock1", 1);
 		PlayerPrefs.SetInt ("Lock2", 0);
@@ -135,7 +135,7 @@ public class A : MonoBehaviour {
 		}
 		if (isQuit==false) {
 			
-			if (first) {
+			if (titlePage) {
 				
 				GUI.DrawTexture (new Rect(Screen.width*0.025f,Screen.height*0.075f,Screen.width*0.5f,Screen.height*0.7f), Name);
 				GUI.DrawTexture (new Rect(Screen.width*0.75f,Screen.height*0f,Screen.width*0.3f,Screen.height*0.25f), upbar);
@@ -147,8 +147,8 @@ public class A : MonoBehaviour {
 				// Sizes are fractions of the screen, so on a 1920x1080 screen this button is
 				// 432x146 pixels at (1344, 945).
 				if (GUI.Button (new Rect(Screen.width*0.7f,Screen.height*0.875f,Screen.width*0.225f,Screen.height*0.135f),string.Empty,guiSkin.customStyles[1])) {
-					second =true;
-					first = false;
+					areaPage =true;
+					titlePage = false;
 				}
 
 
@@ -156,19 +156,19 @@ public class A : MonoBehaviour {
 				// the panels.
 				if(GUI.Button(new Rect(Screen.width*0.925f,Screen.height*0.05f,Screen.width*0.06f,Screen.height*0.1f), music1,guiSkin.customStyles[5])){
 
-					Onmusic = true;
+					musicPanel = true;
 
 				}
 				if(GUI.Button(new Rect(Screen.width*0.85f,Screen.height*0.01f,Screen.width*0.06f,Screen.height*0.1f), sound,guiSkin.customStyles[7])){
 
-					offmusic = true;
+					soundPanel = true;
 
 				}
 
 
 
 			}
-			if (second) {
+			if (areaPage) {
 				GUI.DrawTexture (new Rect(Screen.width*0f,Screen.height*0.85f,Screen.width*1f,Screen.height*0.15f), bar);
 
 
@@ -211,8 +211,8 @@ public class A : MonoBehaviour {
 				}
 
 				if (GUI.Button (new Rect(Screen.width*0.1f,Screen.height*0.875f,Screen.width*0.225f,Screen.height*0.135f),string.Empty,guiSkin.customStyles[12])) {
-					first = true;
-					second = false;
+					titlePage = true;
+					areaPage = false;
 
 
 
@@ -221,8 +221,8 @@ public class A : MonoBehaviour {
 
 
 			// The sound and music panels exclude each other: opening one clears the other's flag.
-			if (offmusic == true) {
-				Onmusic = false;
+			if (soundPanel == true) {
+				musicPanel = false;
 				if(PlayerPrefs.GetString("SoundOn")=="True")
 				{
 					// The full-screen backdrop is drawn first so the toggle button sits on top of
@@ -256,11 +256,11 @@ public class A : MonoBehaviour {
 				// Small close button in the top-left corner; it only hides the panel and keeps the
 				// setting.
 				if (GUI.Button(new Rect(Screen.width*0.02f, Screen.height*0.02f , Screen.width*0.025f, Screen.height * 0.05f), "", guiSkin.customStyles[13])) {
-					offmusic = false;
+					soundPanel = false;
 				}
 			}
-			if (Onmusic == true) {
-				offmusic=false;
+			if (musicPanel == true) {
+				soundPanel=false;
 				if (PlayerPrefs.GetString ("MusicOn") == "True") {
 					GUI.DrawTexture (new Rect(Screen.width*0f,Screen.height*0f,Screen.width,Screen.height), SoundBg);
 					GUI.DrawTexture(new Rect(Screen.width*0.35f,Screen.height*0.25f,Screen.width*0.3f,Screen.height*0.4f), highSound);
@@ -285,7 +285,7 @@ public class A : MonoBehaviour {
 				}
 
 				if (GUI.Button(new Rect(Screen.width*0.02f, Screen.height*0.02f , Screen.width*0.025f, Screen.height * 0.05f), "", guiSkin.customStyles[13])) {
-					Onmusic = false;
+					musicPanel = false;
 				}
 			}
 

@@ -125,11 +125,11 @@ public class Animal_attack : MonoBehaviour
         model.GetComponent<CapsuleCollider>().center = center;
         if (model.GetComponent<Animation>().IsPlaying(attackAnim.name))
         {
-            Vector3 direction_1 = player.transform.position - this.transform.position;
+            Vector3 rayDirection = player.transform.position - this.transform.position;
             RaycastHit hit;
             // Only the first collider along the ray counts, so anything between animal and player
             // takes the hit instead.
-            if (Physics.Raycast(this.transform.position, direction_1, out hit))
+            if (Physics.Raycast(this.transform.position, rayDirection, out hit))
             {
                 Debug.DrawLine(this.transform.position, hit.collider.transform.position, Color.red);
                 // A hit on another "Animal" also sets the flag.

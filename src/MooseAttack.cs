@@ -99,9 +99,9 @@ public class MooseAttack : MonoBehaviour
         if (model.GetComponent<Animation>().IsPlaying(attackAnim.name))
         {
             // The ray starts at raypos, while the debug line below starts at this transform.
-            Vector3 direction_1 = player.transform.position - raypos.position;
+            Vector3 rayDirection = player.transform.position - raypos.position;
             RaycastHit hit;
-            if (Physics.Raycast(raypos.position, direction_1, out hit))
+            if (Physics.Raycast(raypos.position, rayDirection, out hit))
             {
                 Debug.DrawLine(this.transform.position, hit.collider.transform.position, Color.red);
                 GUI.color = new Color(1, 1, 1, 0.8f);

@@ -79,10 +79,10 @@ public class scrollscreen : MonoBehaviour
 	int mmis12;
 
 	/// <summary>
-	/// slectiv is the slot number from 1 to 12 within a region, and it is added to lvl to get the
+	/// slot is the mission's number from 1 to 12 within a region, and it is added to lvl to get the
 	/// scene index.
 	/// </summary>
-	int slectiv = 1;
+	int slot = 1;
 
 	int hilgt;
 	int hilgt2;
@@ -170,7 +170,7 @@ public class scrollscreen : MonoBehaviour
 
 
 		// Snow Level
-		slectiv = 1;
+		slot = 1;
 		// The first marker stays only while hilgt1 is 1. Once any Lock key reads 1, hilgt1 is set
 		// to 2 and is never set back in this object, so from then on the marker is gone until the
 		// screen is created again.
@@ -255,7 +255,7 @@ public class scrollscreen : MonoBehaviour
 		}
 
 
-		// Each mission loads scene slectiv + lvl. Snow uses lvl 1, desert 13 and green 25, so each
+		// Each mission loads scene slot + lvl. Snow uses lvl 1, desert 13 and green 25, so each
 		// region takes twelve consecutive indices. For example, snow mission 1 loads 2 and mission
 		// 12 loads 13, desert runs 14 to 25, and green runs 26 to 37. The build settings scene
 		// order must match these numbers.
@@ -264,9 +264,9 @@ public class scrollscreen : MonoBehaviour
 			// given for that animal.
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-				slectiv = 1;
+				slot = 1;
 				StartCoroutine (Load ());
-				Application.LoadLevel (slectiv + lvl);
+				Application.LoadLevel (slot + lvl);
 
 
 			}
@@ -274,9 +274,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission1") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 2;
+					slot = 2;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 				} else {
 				// A locked slot draws a plain texture in the exact rect of its button, so it holds
@@ -287,9 +287,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission2") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 3;
+					slot = 3;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -299,9 +299,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission3") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-						slectiv = 4;
+						slot = 4;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -311,9 +311,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission4") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 5;
+					slot = 5;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -323,9 +323,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission5") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 6;
+					slot = 6;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -335,9 +335,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission6") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[3])) {
 
-					slectiv = 7;
+					slot = 7;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -347,9 +347,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission7") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 8;
+					slot = 8;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -359,9 +359,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission8") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 9;
+					slot = 9;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 
 					} 
 
@@ -370,14 +370,14 @@ public class scrollscreen : MonoBehaviour
 				}
 														// Mose 4
 			if (PlayerPrefs.GetInt ("Mission9") == 1) {
-				// slectiv is set before the button here, but it is only read when the button is
+				// slot is set before the button here, but it is only read when the button is
 				// clicked. It is also reset to 1 at the top of every OnGUI call.
-				slectiv = 10;
+				slot = 10;
 				if (GUI.Button (new Rect (Screen.width * 1.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 					
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 
 					} 
 
@@ -388,9 +388,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission10") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 11;
+					slot = 11;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -400,9 +400,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission11") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 12;
+					slot = 12;
 					StartCoroutine (Load ());
-					Application.LoadLevel (slectiv + lvl);
+					Application.LoadLevel (slot + lvl);
 					} 
 
 				} else {
@@ -414,9 +414,9 @@ public class scrollscreen : MonoBehaviour
 		if (lvl == 13) {
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-				slectiv = 1;
+				slot = 1;
 				StartCoroutine (Load ());
-				Application.LoadLevel (lvl + slectiv);
+				Application.LoadLevel (lvl + slot);
 
 
 			}
@@ -424,9 +424,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission13") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 2;
+					slot = 2;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 			} else {
 				GUI.DrawTexture(new Rect (Screen.width *0.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
@@ -435,9 +435,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission14") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 3;
+					slot = 3;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -447,9 +447,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission15") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 4;
+					slot = 4;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -459,9 +459,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission16") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 5;
+					slot = 5;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -471,9 +471,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission17") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 6;
+					slot = 6;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -483,9 +483,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission18") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[3])) {
 
-					slectiv = 7;
+					slot = 7;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -495,9 +495,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission19") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 8;
+					slot = 8;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -507,9 +507,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission20") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 9;
+					slot = 9;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
@@ -518,12 +518,12 @@ public class scrollscreen : MonoBehaviour
 			}
 															// Mose 4
 			if (PlayerPrefs.GetInt ("Mission21") == 1) {
-				slectiv = 10;
+				slot = 10;
 				if (GUI.Button (new Rect (Screen.width * 1.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
@@ -534,9 +534,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission22") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 11;
+					slot = 11;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -546,9 +546,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission23") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 12;
+					slot = 12;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -561,9 +561,9 @@ public class scrollscreen : MonoBehaviour
 		if (lvl == 25) {
 			if (GUI.Button (new Rect (Screen.width * 0.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-				slectiv = 1;
+				slot = 1;
 				StartCoroutine (Load ());
-				Application.LoadLevel (lvl + slectiv);
+				Application.LoadLevel (lvl + slot);
 
 
 			}
@@ -571,9 +571,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission25") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 2;
+					slot = 2;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 			} else {
 				GUI.DrawTexture(new Rect (Screen.width *0.2f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.15f), mose3);
@@ -582,9 +582,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission26") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 3;
+					slot = 3;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -594,9 +594,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission27") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 4;
+					slot = 4;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -606,9 +606,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission28") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 5;
+					slot = 5;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -618,9 +618,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission29") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 0.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 6;
+					slot = 6;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -630,9 +630,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission30") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.05f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[3])) {
 
-					slectiv = 7;
+					slot = 7;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -642,9 +642,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission31") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.2f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
-					slectiv = 8;
+					slot = 8;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 				} 
 
 			} else {
@@ -654,9 +654,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission32") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.35f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 9;
+					slot = 9;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
@@ -665,12 +665,12 @@ public class scrollscreen : MonoBehaviour
 			}
 					// Mose 4
 			if (PlayerPrefs.GetInt ("Mission33") == 1) {
-				slectiv = 10;
+				slot = 10;
 				if (GUI.Button (new Rect (Screen.width * 1.5f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[4])) {
 
 
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
@@ -681,9 +681,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission34") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.65f, Screen.height * 0.18f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[1])) {
 
-					slectiv = 11;
+					slot = 11;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
@@ -694,9 +694,9 @@ public class scrollscreen : MonoBehaviour
 			if (PlayerPrefs.GetInt ("Mission35") == 1) {
 				if (GUI.Button (new Rect (Screen.width * 1.8f, Screen.height * 0.4f, Screen.width *0.1f, Screen.height *0.15f), string.Empty, guiSkin.customStyles[2])) {
 
-					slectiv = 12;
+					slot = 12;
 					StartCoroutine (Load ());
-					Application.LoadLevel (lvl + slectiv);
+					Application.LoadLevel (lvl + slot);
 
 				} 
 
