@@ -221,7 +221,7 @@ public class GamePlay : MonoBehaviour
 			
 			// Rects are fractions of the screen, so the layout scales with resolution. For
 			// example, on a 1920×1080 screen this bar starts at y = 918 and is 162 px tall.
-			GUI.DrawTexture (new Rect (Screen.width * 00f, Screen.height * 0.85f, Screen.width * 1f, Screen.height * 0.15f), missionDialogue);
+			GUI.DrawTexture (new Rect (Screen.width * 0f, Screen.height * 0.85f, Screen.width * 1f, Screen.height * 0.15f), missionDialogue);
 			GUI.DrawTexture (new Rect (Screen.width * 0f, Screen.height * 0f, Screen.width * 0.3f, Screen.height * 0.275f), MissionBorad);
 			GUI.DrawTexture (new Rect (Screen.width * .7f, Screen.height * 0f, Screen.width * 0.3f, Screen.height * 0.15f), time_secdeer);
 			
@@ -1401,8 +1401,7 @@ public class GamePlay : MonoBehaviour
 					
 					// A missing "Total Paisay" key reads as 0, so the first clear stores just the
 					// reward.
-					int a = PlayerPrefs.GetInt ("Total Paisay");
-					total_lakshmi = a + rewardpaisay;
+					total_lakshmi = PlayerPrefs.GetInt ("Total Paisay") + rewardpaisay;
 					PlayerPrefs.SetInt ("Total Paisay", total_lakshmi);
 					PlayerPrefs.Save ();
 				}

@@ -30,7 +30,7 @@ public class InterstitialAdShow : MonoBehaviour
 			if(InterstitialAdShow_instance==null)
 			{
 				
-				InterstitialAdShow_instance=FindObjectOfType<InterstitialAdShow>() as InterstitialAdShow;
+				InterstitialAdShow_instance=FindObjectOfType<InterstitialAdShow>();
 				DontDestroyOnLoad(InterstitialAdShow_instance.gameObject);
 				
 				
