@@ -3,9 +3,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job, played from the scenes the example builds.
+/// One test for each part of the game, played from the scenes the example builds.
 /// </summary>
-public class Jobs : Play {
+public class Features : Play {
 
 	[Fact]
 	public void LoadingScreenPlayLoadsTheTitleWithTheBarFollowing () {

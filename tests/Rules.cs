@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: progress keys, the reward, the failures, the pause, a first start.
+/// The rules the game rests on: progress keys, the reward, the failures, the pause, a first start.
 /// </summary>
 public class Rules : Play {
 
